@@ -1,0 +1,88 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Text;
+
+namespace Utils
+{
+    public class Utilidades
+    {
+        private DataTable _dt;
+
+        public Utilidades()
+        {
+        }
+
+        public static string ConvertToCSV(DataTable dt)
+        {
+            StringBuilder lines = new StringBuilder();
+
+            // Escribo la cabecera de la tabla
+            if (dt.Rows.Count > 0)
+            {
+                DataRow row = dt.Rows[0];
+                int count = row.Table.Columns.Count;
+                int i = 1;
+                foreach (DataColumn column in row.Table.Columns)
+                {
+                    lines.Append(string.Format("\"{0}\"", column.ColumnName));
+                    if (i < count)
+                        lines.Append(",");
+                    else
+                        lines.Append("\r\n");
+                    i++;
+                }
+
+                // Escribo cada línea
+                foreach (DataRow r in dt.Rows)
+                {
+                    string values = string.Empty;
+                    for (int j = 0; j <= count - 1; j++)
+                    {
+                        values = values + "\"" + r[j].ToString() + "\"";
+                        if (j < count - 1)
+                            if (j >= 0)
+                                values = values + ",";
+                    }
+                    lines.Append(values + "\r\n");
+                }
+            }
+
+            return lines.ToString();
+        }
+
+        public static void EscribirFichero(string ruta, string contenido)
+        {
+            // Abrimos el fichero CSV
+            StreamWriter sw = new StreamWriter(ruta, true, Encoding.UTF8);
+            try
+            {
+                sw.WriteLine(contenido);
+            }
+            catch (Exception ex)
+            {
+
+            }
+            finally
+            {
+                sw.Close();
+            }
+        }
+
+        public static string FormatearUrl(string url)
+        {
+            string result = string.Empty;
+            result = url.Replace(@"\", "/");
+            return result;
+        }
+
+        public static Color GenerarColorAleatorio()
+        {
+            Random rnd = new Random();
+            return Color.FromArgb(rnd.Next(0, 255),rnd.Next(0, 255),rnd.Next(0, 255));            
+        }
+
+
+    }
+}
