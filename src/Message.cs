@@ -1,4 +1,4 @@
-using ConstantesYEnumeraciones;
+using static Utils.ConstantesYEnumeraciones;
 using System;
 
 namespace Utils

@@ -95,4 +95,17 @@ namespace Utils.TiposEspecificos
         #endregion //////////////////////////////////////////////////////////////////////////////////
 
     }
+
+    /// <summary>
+    /// Create, read, update and delete rights of one table, as read from a permission string.
+    /// </summary>
+    public class PermisoType
+    {
+        #region Properties
+        public bool create { get; set; }
+        public bool read { get; set; }
+        public bool update { get; set; }
+        public bool delete { get; set; }
+        #endregion //////////////////////////////////////////////////////////////////////////////////
+    }
 }
