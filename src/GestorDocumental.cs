@@ -116,7 +116,7 @@ namespace Utils
             try
             {
                 string rutaAbsoluta = string.Format("{0}{1}", _RootFolder, path);
-                string rutaAbsolutaMasNombreFichero = string.Format("{0}\\{1}", rutaAbsoluta, nombreFichero);
+                string rutaAbsolutaMasNombreFichero = Path.Combine(rutaAbsoluta, nombreFichero);
                 string[] filePaths = Directory.GetFiles(string.Format("{0}{1}", _RootFolder, path));
 
                 if (filePaths.Length != 0)
@@ -302,7 +302,7 @@ namespace Utils
             {
                 if (fichero.Contains(mainExpresion))
                 {
-                    string[] tokens = fichero.Split('\\');
+                    string[] tokens = fichero.Split(Path.DirectorySeparatorChar);
                     result = string.Format("{0}.{1}", tokens[tokens.Length - 1].Split('.')[0], tokens[tokens.Length - 1].Split('.')[1]);
                     break;
                 }
@@ -313,8 +313,8 @@ namespace Utils
 
         private string RutaDentroDeRaiz(string rutaAbsoluta)
         {
-            string raiz = Path.GetFullPath(_RootFolder + "\\").TrimEnd('\\') + "\\";
-            string ruta = Path.GetFullPath(rutaAbsoluta).TrimEnd('\\') + "\\";
+            string raiz = Path.GetFullPath(_RootFolder + "\\").TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string ruta = Path.GetFullPath(rutaAbsoluta).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             if (!ruta.StartsWith(raiz, StringComparison.OrdinalIgnoreCase))
                 throw new UnauthorizedAccessException("La ruta indicada está fuera de la carpeta raíz.");
             return rutaAbsoluta;
