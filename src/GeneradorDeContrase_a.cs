@@ -30,7 +30,6 @@ namespace Utils
 
         private string Generar()
         {
-            // A negative size throws here; zero yields an empty password.
             char[] Contraseña = new char[_TamañoContraseña];
             string CaracteresDisponibles = "";
             RandomNumberGenerator r = RandomNumberGenerator.Create();
@@ -57,6 +56,8 @@ namespace Utils
                     i--; //decrementar 1 a i para volver a generar un caracter distinto
                 }
             }
+
+            r.Dispose();
 
             // Concatenamos todos los caracteres de la contraseña
             return string.Join(null, Contraseña);
@@ -130,6 +131,11 @@ namespace Utils
         {
             string Contraseña = string.Empty;
             bool Valida = false;
+
+            // Cada grupo elegido (o las minúsculas si no hay ninguno) necesita al menos un carácter
+            int gruposElegidos = new[] { _UsarMinusculas, _UsarMayusculas, _UsarNumeros, _UsarCaracteresEspeciales }.Count(g => g);
+            if (_TamañoContraseña < Math.Max(gruposElegidos, 1))
+                throw new ArgumentOutOfRangeException("tamanoContrasena", "El tamaño de la contraseña no alcanza para un carácter de cada grupo elegido.");
 
             //Bucle hasta que cumpla con todos los requisitos
             while (!Valida)

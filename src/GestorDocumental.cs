@@ -303,7 +303,7 @@ namespace Utils
                 if (fichero.Contains(mainExpresion))
                 {
                     string[] tokens = fichero.Split(Path.DirectorySeparatorChar);
-                    result = string.Format("{0}.{1}", tokens[tokens.Length - 1].Split('.')[0], tokens[tokens.Length - 1].Split('.')[1]);
+                    result = tokens[tokens.Length - 1];
                     break;
                 }
             }

@@ -132,7 +132,8 @@ namespace Utils
             session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteResultado.ToString()] = false;
             session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteTieneListas.ToString()] = false;
             session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteEnlaceUrl.ToString()] = string.Empty;
-            session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteOperacionPrincipal.ToString()] = false;
+            session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteEnlaceTexto.ToString()] = string.Empty;
+            session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteOperacionPrincipal.ToString()] = string.Empty;
             session[ConstantesYEnumeraciones.SesionVariables.mensajePendienteTipoResultado.ToString()] = string.Empty;
         }
 

@@ -26,7 +26,7 @@ namespace Utils
 
                 foreach (string x in permisosTablaCRUD)
                 {
-                    if (x.Contains(tabla))
+                    if (x.Split(':')[0].Trim() == tabla)
                     {
                         string crud = x.Split(':')[1];
                         if (crud != null && crud != string.Empty)

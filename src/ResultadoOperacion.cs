@@ -47,7 +47,15 @@ namespace Utils
             _accion = accion;
             _resultadoAccion = resultadoAccion;
             _tieneListasElMensaje = tieneListasElMensaje;
+            _lResultados = new List<ResultadoOperacion>();
             _lMensajes = new List<Message>();
+            if (!string.IsNullOrEmpty(mensajeResultadoAccion))
+            {
+                if (resultadoAccion)
+                    AddMensajeSuccess(mensajeResultadoAccion);
+                else
+                    AddMensajeError(mensajeResultadoAccion);
+            }
         }
 
         public void AddMensajeNeutro(string mensaje)
@@ -227,8 +235,11 @@ namespace Utils
             foreach (string v in validation.ErrorMesagge)
             {
                 i++;
+                mensajes = mensajes + v;
                 if (validation.ErrorMesagge.Count == i)
-                    AddMensajeError(v + ".");
+                    AddMensajeError(mensajes + ".");
+                else
+                    mensajes = mensajes + ". ";
             }
             _resultadoAccion = false;
         }

@@ -13,7 +13,7 @@ namespace Utils
         {
             if (!string.IsNullOrEmpty(mensajeOriginal))
             {
-                if (mensajeOriginal.Contains("is already taken.. ."))
+                if (mensajeOriginal.Contains("is already taken."))
                     return "No se puede crear el usuario porque el nombre de usuario ya está registrado en el sistema.";
 
             }

@@ -9,6 +9,7 @@ namespace Utils
     public class Utilidades
     {
         private DataTable _dt;
+        private static readonly Random _aleatorio = new Random();
 
         public Utilidades()
         {
@@ -26,7 +27,7 @@ namespace Utils
                 int i = 1;
                 foreach (DataColumn column in row.Table.Columns)
                 {
-                    lines.Append(string.Format("\"{0}\"", column.ColumnName));
+                    lines.Append(string.Format("\"{0}\"", column.ColumnName.Replace("\"", "\"\"")));
                     if (i < count)
                         lines.Append(",");
                     else
@@ -40,7 +41,7 @@ namespace Utils
                     string values = string.Empty;
                     for (int j = 0; j <= count - 1; j++)
                     {
-                        values = values + "\"" + r[j].ToString() + "\"";
+                        values = values + "\"" + r[j].ToString().Replace("\"", "\"\"") + "\"";
                         if (j < count - 1)
                             if (j >= 0)
                                 values = values + ",";
@@ -62,7 +63,7 @@ namespace Utils
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             finally
             {
@@ -79,8 +80,10 @@ namespace Utils
 
         public static Color GenerarColorAleatorio()
         {
-            Random rnd = new Random();
-            return Color.FromArgb(rnd.Next(0, 255),rnd.Next(0, 255),rnd.Next(0, 255));            
+            lock (_aleatorio)
+            {
+                return Color.FromArgb(_aleatorio.Next(0, 255),_aleatorio.Next(0, 255),_aleatorio.Next(0, 255));
+            }
         }
 
 

@@ -24,15 +24,15 @@ namespace Utils.Tests
                 Assert.True(gestor.ExisteCarpeta(relativa, false));
 
                 File.WriteAllText(Path.Combine(raiz, "subida.pdf"), "factura");
-                File.WriteAllText(Path.Combine(raiz, "portada_main.png"), "portada");
+                File.WriteAllText(Path.Combine(raiz, "portada_main.v2.png"), "portada");
                 Assert.True(gestor.CopiarFichero(Path.Combine(raiz, "subida.pdf"), carpeta, "borrador.pdf"));
-                Assert.True(gestor.CopiarFichero(Path.Combine(raiz, "portada_main.png"), carpeta, "portada_main.png"));
+                Assert.True(gestor.CopiarFichero(Path.Combine(raiz, "portada_main.v2.png"), carpeta, "portada_main.v2.png"));
                 Assert.Equal("Fichero renombrado", gestor.RenombrarFichero(carpeta + "\\borrador.pdf", carpeta + "\\FacturaNo7.pdf"));
 
                 Assert.Equal(2, gestor.GetFilesXFolder(relativa).Length);
                 Assert.Equal("FacturaNo7.pdf", gestor.GetFactura(relativa));
-                Assert.Equal("portada_main.png", gestor.GetNombreFicheroPrincipal(relativa, false, "_main"));
-                Assert.True(gestor.ExisteFicheros("\\" + relativa, "portada_main.png", false));
+                Assert.Equal("portada_main.v2.png", gestor.GetNombreFicheroPrincipal(relativa, false, "_main"));
+                Assert.True(gestor.ExisteFicheros("\\" + relativa, "portada_main.v2.png", false));
                 Assert.False(gestor.ExisteFicheros("\\" + relativa, "otra.png", false));
 
                 Assert.True(gestor.EliminarFicheroV1(relativa + "\\FacturaNo7.pdf")._resultadoAccion);

@@ -47,6 +47,8 @@ namespace Utils.Tests
             Assert.Matches("^[a-z]{10}$", new GeneradorDeContraseña(false, false, false, false, 10).GenerarContraseña());
             string numeros = new GeneradorDeContraseña(false, false, true, false, 200).GenerarContraseña();
             Assert.DoesNotMatch(@"(.)\1\1", numeros);
+            Assert.Throws<ArgumentOutOfRangeException>(() => new GeneradorDeContraseña(true, true, true, true, 3).GenerarContraseña());
+            Assert.Throws<ArgumentOutOfRangeException>(() => new GeneradorDeContraseña(false, false, false, false, 0).GenerarContraseña());
         }
 
         [Fact]
@@ -76,6 +78,10 @@ namespace Utils.Tests
             Assert.False(resultado._resultadoAccion);
             Assert.Equal(tipoMensaje.Error, resultado._lMensajes.Last()._tipoMensaje);
             Assert.True(ResultadoOperacion.ExisteLineaConError(new List<ResultadoOperacion> { new ResultadoOperacion { _resultadoAccion = true }, resultado }));
+
+            ResultadoOperacion creado = new ResultadoOperacion(AccionesUI.create, true, "Curso creado", false);
+            Assert.Equal("Curso creado. ", creado.GetMensajesConcatenados());
+            Assert.Empty(creado._lResultados);
         }
 
         [Fact]
@@ -128,7 +134,7 @@ namespace Utils.Tests
         [Fact]
         public void GetPermisosFromCadena_LeeLasLetrasDeLaTabla_YNuloNoDaNinguna()
         {
-            PermisoType permiso = PermisosYAccesos.GetPermisosFromCadena("Curso", "Alumno:CRUD;Curso:RU");
+            PermisoType permiso = PermisosYAccesos.GetPermisosFromCadena("Curso", "Alumno:CRUD;CursoSeguimiento:CD;Curso:RU");
             Assert.False(permiso.create);
             Assert.True(permiso.read);
             Assert.True(permiso.update);
@@ -155,9 +161,9 @@ namespace Utils.Tests
             tabla.Columns.Add("Nombre");
             Assert.Equal("", Utilidades.ConvertToCSV(tabla));
             tabla.Rows.Add("1", "Ana");
-            tabla.Rows.Add("2", "Luis");
+            tabla.Rows.Add("2", "Luis \"Lucho\"");
             string csv = Utilidades.ConvertToCSV(tabla);
-            Assert.Equal("\"Id\",\"Nombre\"\r\n\"1\",\"Ana\"\r\n\"2\",\"Luis\"\r\n", csv);
+            Assert.Equal("\"Id\",\"Nombre\"\r\n\"1\",\"Ana\"\r\n\"2\",\"Luis \"\"Lucho\"\"\"\r\n", csv);
 
             string fichero = Path.GetTempFileName();
             Utilidades.EscribirFichero(fichero, "a");
