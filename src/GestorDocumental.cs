@@ -31,7 +31,7 @@ namespace Utils
                 else
                     result = Directory.Exists(string.Format("{0}\\{1}", _RootFolder, path));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -64,7 +64,7 @@ namespace Utils
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -83,7 +83,7 @@ namespace Utils
                 else
                     Directory.CreateDirectory(string.Format("{0}\\{1}", _RootFolder, path));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -102,7 +102,7 @@ namespace Utils
                 if (filePaths.Length > 0)
                     result = filePaths[0];
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -136,7 +136,7 @@ namespace Utils
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -155,7 +155,7 @@ namespace Utils
                 if (filePaths.Length > 0)
                     result = filePaths[0];
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -175,7 +175,7 @@ namespace Utils
                 File.Move(origen, destino);
                 result = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -256,7 +256,7 @@ namespace Utils
             {
                 Directory.Move(Origen, Destino);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -344,7 +344,7 @@ namespace Utils
                     CrearCarpeta(planAccion, false);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
 

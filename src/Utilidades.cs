@@ -8,7 +8,6 @@ namespace Utils
 {
     public class Utilidades
     {
-        private DataTable _dt;
         private static readonly Random _aleatorio = new Random();
 
         public Utilidades()
@@ -60,10 +59,6 @@ namespace Utils
             try
             {
                 sw.WriteLine(contenido);
-            }
-            catch (Exception ex)
-            {
-                throw;
             }
             finally
             {
