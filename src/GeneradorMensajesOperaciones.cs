@@ -43,7 +43,7 @@ namespace Utils
                 }
                 else if (resultado == ConstantesYEnumeraciones.ResultadoTipo.FormatoCampos)
                 {
-                    mensaje = string.Format("Los campos no tienen el formato correcto");
+                    mensaje = "Los campos no tienen el formato correcto";
                 }
                 else if (resultado == ConstantesYEnumeraciones.ResultadoTipo.Excepcion)
                 {
@@ -80,7 +80,7 @@ namespace Utils
                 }
                 else if (resultado == ConstantesYEnumeraciones.ResultadoTipo.FormatoCampos)
                 {
-                    mensaje = string.Format("Los campos no tienen el formato correcto");
+                    mensaje = "Los campos no tienen el formato correcto";
                 }
                 else if (resultado == ConstantesYEnumeraciones.ResultadoTipo.Excepcion)
                 {

@@ -27,7 +27,7 @@ namespace Utils
             try
             {
                 if (incluyeRutaServidor)
-                    result = Directory.Exists(string.Format("{0}", path));
+                    result = Directory.Exists(path);
                 else
                     result = Directory.Exists(string.Format("{0}\\{1}", _RootFolder, path));
             }
@@ -79,7 +79,7 @@ namespace Utils
             try
             {
                 if (incluyeRutaServidor)
-                    Directory.CreateDirectory(string.Format("{0}", path));
+                    Directory.CreateDirectory(path);
                 else
                     Directory.CreateDirectory(string.Format("{0}\\{1}", _RootFolder, path));
             }
@@ -112,12 +112,11 @@ namespace Utils
 
         public bool ExisteFicheros(string path, string nombreFichero, bool quitarSlash)
         {
-            string result = string.Empty;
             try
             {
                 string rutaAbsoluta = string.Format("{0}{1}", _RootFolder, path);
                 string rutaAbsolutaMasNombreFichero = Path.Combine(rutaAbsoluta, nombreFichero);
-                string[] filePaths = Directory.GetFiles(string.Format("{0}{1}", _RootFolder, path));
+                string[] filePaths = Directory.GetFiles(rutaAbsoluta);
 
                 if (filePaths.Length != 0)
                 {
@@ -327,7 +326,7 @@ namespace Utils
 
         public string GetRutaGestorDocumentalSinRutaServidor()
         {
-            return string.Format("content\\GestorDocumental\\");
+            return "content\\GestorDocumental\\";
         }
 
         public string GetRutaGestorDocumentalXEntidad(IdentificacionDeTablaTipo tabla, int? id, bool siNoExisteCrear)

@@ -168,7 +168,7 @@ namespace Utils
             {
                 string _tipoResultado = resultado._tipoResultado.ToString() + ";";
                 string _mensajesConcatenados = resultado.GetMensajesConcatenados() + ";";
-                if (resultado._lResultados != null && resultado._lResultados != null)
+                if (resultado._lResultados != null)
                 {
                     foreach (ResultadoOperacion subResut in resultado._lResultados)
                     {

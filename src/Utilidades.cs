@@ -21,10 +21,9 @@ namespace Utils
             // Escribo la cabecera de la tabla
             if (dt.Rows.Count > 0)
             {
-                DataRow row = dt.Rows[0];
-                int count = row.Table.Columns.Count;
+                int count = dt.Columns.Count;
                 int i = 1;
-                foreach (DataColumn column in row.Table.Columns)
+                foreach (DataColumn column in dt.Columns)
                 {
                     lines.Append(string.Format("\"{0}\"", column.ColumnName.Replace("\"", "\"\"")));
                     if (i < count)
@@ -42,8 +41,7 @@ namespace Utils
                     {
                         values = values + "\"" + r[j].ToString().Replace("\"", "\"\"") + "\"";
                         if (j < count - 1)
-                            if (j >= 0)
-                                values = values + ",";
+                            values = values + ",";
                     }
                     lines.Append(values + "\r\n");
                 }
@@ -68,9 +66,7 @@ namespace Utils
 
         public static string FormatearUrl(string url)
         {
-            string result = string.Empty;
-            result = url.Replace(@"\", "/");
-            return result;
+            return url.Replace(@"\", "/");
         }
 
         public static Color GenerarColorAleatorio()
