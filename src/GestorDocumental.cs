@@ -190,12 +190,12 @@ namespace Utils
             string result = string.Empty;
             try
             {
-                string idCarpeta = string.Empty;
+                string rutaCarpeta = string.Empty;
                 if (incluyeRutaServidor)
-                    idCarpeta = path;
+                    rutaCarpeta = path;
                 else
-                    idCarpeta = RutaDentroDeRaiz(string.Format("{0}\\{1}", _RootFolder, path));
-                List<string> filePaths = Directory.GetFiles(idCarpeta).ToList();
+                    rutaCarpeta = RutaDentroDeRaiz(string.Format("{0}\\{1}", _RootFolder, path));
+                List<string> filePaths = Directory.GetFiles(rutaCarpeta).ToList();
                 if (filePaths.Count > 0)
                 {
                     foreach (string fichero in filePaths)
@@ -236,8 +236,8 @@ namespace Utils
             ResultadoOperacion result = new ResultadoOperacion();
             try
             {
-                string fw = RutaDentroDeRaiz(string.Format("{0}\\{1}", _RootFolder, fichero));
-                File.Delete(fw);
+                string rutaFichero = RutaDentroDeRaiz(string.Format("{0}\\{1}", _RootFolder, fichero));
+                File.Delete(rutaFichero);
                 result._resultadoAccion = true;
                 result.AddMensajeSuccess("Fichero eliminado con éxito");
             }
@@ -290,12 +290,12 @@ namespace Utils
         {
             string result = string.Empty;
 
-            string idCarpeta = string.Empty;
+            string rutaCarpeta = string.Empty;
             if (incluyeRutaServidor)
-                idCarpeta = path;
+                rutaCarpeta = path;
             else
-                idCarpeta = RutaDentroDeRaiz(string.Format("{0}\\{1}", _RootFolder, path));
-            List<string> filePaths = Directory.GetFiles(idCarpeta).ToList();
+                rutaCarpeta = RutaDentroDeRaiz(string.Format("{0}\\{1}", _RootFolder, path));
+            List<string> filePaths = Directory.GetFiles(rutaCarpeta).ToList();
 
             foreach (string fichero in filePaths)
             {
@@ -331,23 +331,23 @@ namespace Utils
 
         public string GetRutaGestorDocumentalXEntidad(IdentificacionDeTablaTipo tabla, int? id, bool siNoExisteCrear)
         {
-            string planAccion = string.Empty;
+            string rutaEntidad = string.Empty;
             try
             {
                 if (id.HasValue)
-                    planAccion = string.Format("\\content\\GestorDocumental\\{0}\\{1}", tabla._nombreRealSingular, id);
+                    rutaEntidad = string.Format("\\content\\GestorDocumental\\{0}\\{1}", tabla._nombreRealSingular, id);
                 else
-                    planAccion = string.Format("\\content\\GestorDocumental\\{0}", tabla._nombreRealPlural);
+                    rutaEntidad = string.Format("\\content\\GestorDocumental\\{0}", tabla._nombreRealPlural);
 
-                if (!ExisteCarpeta(planAccion, false) & siNoExisteCrear)
-                    CrearCarpeta(planAccion, false);
+                if (!ExisteCarpeta(rutaEntidad, false) & siNoExisteCrear)
+                    CrearCarpeta(rutaEntidad, false);
 
             }
             catch (Exception)
             {
             }
 
-            return string.Format("{0}{1}", _RootFolder, planAccion);
+            return string.Format("{0}{1}", _RootFolder, rutaEntidad);
         }
 
 

@@ -170,12 +170,12 @@ namespace Utils
                 string _mensajesConcatenados = resultado.GetMensajesConcatenados() + ";";
                 if (resultado._lResultados != null)
                 {
-                    foreach (ResultadoOperacion subResut in resultado._lResultados)
+                    foreach (ResultadoOperacion subResultado in resultado._lResultados)
                     {
-                        if (subResut != null)
+                        if (subResultado != null)
                         {
-                            _tipoResultado = _tipoResultado + string.Format("{0};", subResut._tipoResultado);
-                            _mensajesConcatenados = _mensajesConcatenados + subResut.GetMensajesConcatenados() + ";";
+                            _tipoResultado = _tipoResultado + string.Format("{0};", subResultado._tipoResultado);
+                            _mensajesConcatenados = _mensajesConcatenados + subResultado.GetMensajesConcatenados() + ";";
                         }
                     }
                 }

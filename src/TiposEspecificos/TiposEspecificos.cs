@@ -22,7 +22,7 @@ namespace Utils.TiposEspecificos
         public DateTime _FechaBaja { get; set; }
         #endregion ////////////////////////////////////////////////////////////////////////////////////////////
 
-        #region MyRegion
+        #region Constructors
 
         /// <summary>
         /// Sets only the alta and baja dates; add, update and delete dates stay at
