@@ -26,9 +26,10 @@ namespace Utils
 
                 foreach (string x in permisosTablaCRUD)
                 {
-                    if (x.Split(':')[0].Trim() == tabla)
+                    string[] tablaYCrud = x.Split(':');
+                    if (tablaYCrud[0].Trim() == tabla)
                     {
-                        string crud = x.Split(':')[1];
+                        string crud = tablaYCrud[1];
                         if (crud != null && crud != string.Empty)
                         {
                             if (crud.Contains(PermisosCRUD.C.ToString()))
